@@ -104,8 +104,10 @@ public class VirtualButtonMusic : MonoBehaviour,IVirtualButtonEventHandler {
 		if (selection == 2) {
 			Rain.SetActive (false);
 			Light.SetActive(false);
+			LightOn = true;
 			yield return new WaitForSeconds (1);
 		}
+		Choice = true;
 		Pressed.SetActive(false);}
 
 

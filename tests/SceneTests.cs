@@ -63,7 +63,7 @@ public class SceneTests {
 		Run ("24");
 		Assert.True (Shown ("Rain"));
 		Run ("1");
-		Assert.False (Shown ("Rain") || Shown ("Light"));
+		Assert.False (Shown ("Rain") || Shown ("Light") || Intensity () < 1);
 	}
 
 	[Fact]
