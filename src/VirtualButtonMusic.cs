@@ -54,7 +54,8 @@ public class VirtualButtonMusic : MonoBehaviour,IVirtualButtonEventHandler {
 	{Debug.Log(selection);
 		Debug.Log(Choice);
 		Debug.Log("ChoicePlayMusicReleased"); 
-		// When Choice is true, this release starts playback; stopEngineSound sets it back to true.
+		// When Choice is true, this release starts playback; stopEngineSound or the clip's end sets
+		// it back to true.
 		if (Choice) {
 			Debug.Log(selection);
 			Choice = false;
